@@ -9,12 +9,12 @@ namespace YAESLnchr
         static int Main(string[] args)
         {
             string FilePath;
-            string VersinStr;
+            string VersionStr;
             if (2 <= args.Length) {
                 // A 32-bit process on 64-bit Windows is redirected to SysWOW64 here.
                 FilePath = @"C:\Windows\System32\";
                 FilePath += args[0];
-                VersinStr = args[1];
+                VersionStr = args[1];
             }
             else {
                 // Fewer than two arguments: exit 1, print nothing.
@@ -25,7 +25,7 @@ namespace YAESLnchr
                 Console.WriteLine("{0}: {1}", Path.GetFileName(FilePath), FileVerInfo.FileVersion);
                 // Exact, case-sensitive string match; a file without a version resource gives null
                 // and fails.
-                if (FileVerInfo.FileVersion != VersinStr) {
+                if (FileVerInfo.FileVersion != VersionStr) {
                     return 1;
                 }
             }
